@@ -8,6 +8,45 @@ namespace scout2
 {
 	public partial class main : System.Windows.Forms.Form
 	{
+		// Parameter indices into Comm.SETValue, as the controller numbers them: 1..8 the counts,
+		// 9..16 the min limits and 17..24 the max limits of programs 1..8.
+		const int FASTEN_MIN2 = 10, FASTEN_MIN3 = 11, FASTEN_MIN4 = 12, FASTEN_MIN5 = 13, FASTEN_MIN6 = 14, FASTEN_MIN7 = 15;
+		const int FASTEN_MAX1 = 17, FASTEN_MAX2 = 18, FASTEN_MAX3 = 19, FASTEN_MAX4 = 20, FASTEN_MAX5 = 21, FASTEN_MAX6 = 22, FASTEN_MAX7 = 23, FASTEN_MAX8 = 24;
+		const int CYCLE_START_TYPE = 25;
+		const int FASTEN_LIMIT_TIME = 26;
+		const int FASTEN_TIME_ERROR = 27;
+		const int INPUT_SIGNAL_TYPE = 28;
+		const int USB_RS232 = 29;
+		const int HDC_USE = 30;
+		const int FASTEN_BUZZER_TYPE = 31;
+		const int CYCLE_BUZZER_TYPE = 32;
+		const int RESET_KEY_ENABLE = 33;
+		const int PGM_KEY_ENABLE = 34;
+		const int IO_BCD_ENABLE = 35;
+		const int MONITORING_ENABLE = 36;
+		const int LOCK_ENABLE = 37;
+		const int COUNT_DOWN_UP = 38;
+		const int CNT_BACK_KEY_ENABLE = 39;
+		const int SEL_CYCLE_START_ERROR = 40;
+		const int AUTO_MODE_TIME_SET = 41;
+		const int MID_CNT_SIGNAL1 = 42, MID_CNT_SIGNAL2 = 43, MID_CNT_SIGNAL3 = 44, MID_CNT_SIGNAL4 = 45, MID_CNT_SIGNAL5 = 46, MID_CNT_SIGNAL6 = 47, MID_CNT_SIGNAL7 = 48, MID_CNT_SIGNAL8 = 49;
+		const int CYCLE_START_SIG_INTERVAL = 50;
+		const int VERSION = 51;
+		// Not a parameter: writing 77 here makes the controller reset its parameters.
+		const int INIT_PARA = 58;
+
+		// When true, the manager password must be entered before the protected menu items work.
+		bool CHECK_PW;
+
+		public main()
+		{
+			InitializeComponent();
+			// The designer holds no text that a language routine sets: English is the default.
+			english_select_rootin();
+			// Mono never raises SerialPort.DataReceived, so the port is read on a thread of its own.
+			new Thread(ReceiveLoop) { IsBackground = true }.Start();
+		}
+
 		/// <summary>
 		/// Refreshes the UI after a transfer. "S" marks a finished write and only restores labels.
 		/// "P" marks a finished read and copies Comm.SETValue into every control.
@@ -165,8 +204,8 @@ namespace scout2
 				else if (Comm.SETValue[SEL_CYCLE_START_ERROR] == 1)
 					rbSelCycleSensorCheck2.Checked = true;
 
-				// Scaled by FASTEN_MIN2 like the fasten time error; nothing shown writes this
-				// index back from the control.
+				// Scaled by FASTEN_MIN2 like the fasten time error; nmuAutoModeTimeLimit_ValueChanged
+				// writes it back.
 				nmuAutoModeTimeLimit.Value = (decimal)Comm.SETValue[AUTO_MODE_TIME_SET] / FASTEN_MIN2;
 
 				tbMidCnt1.Value = Comm.SETValue[MID_CNT_SIGNAL1];
@@ -226,10 +265,10 @@ namespace scout2
 			Comm.LanguageSelect = 1;
 			try
 			{
-				// System.cfg has the port name on its first line and the language number (1
-				// English, 2 French, 3 Korean) on its second. If either line fails, COM1 is used
-				// and the language stays 1.
-				StreamReader sr = File.OpenText("System.cfg");
+				// System.cfg, beside the executable as Save_para writes it, has the port name on
+				// its first line and the language number (1 English, 2 French, 3 Korean) on its
+				// second. If either line fails, COM1 is used and the language stays 1.
+				StreamReader sr = File.OpenText(Application.StartupPath + "\\System.cfg");
 				Comm.COM_PortNo = sr.ReadLine();
 				Comm.LanguageSelect = Convert.ToInt16(sr.ReadLine());
 				sr.Close();
@@ -259,10 +298,8 @@ namespace scout2
 			{
 				MessageBox.Show(e1.Message.ToString() + ": Please check your computer..");
 				this.tssLabel1.Text = Comm.COM_PortNo + " : Close";
+				this.tssLabel2.Text = "Happy day!!!";
 			}
-			// This overwrites the " Reading Controller parameter. " message set above, so that
-			// text is never seen.
-			this.tssLabel2.Text = "Happy day!!!";
 			this.tssLabel3.Text = "";
 			// CHECK_PW is forced to false, so the management flag is always set to true here.
 			// ts_MegPassword_Click then returns at once, and the password-protected actions stay
@@ -668,10 +705,7 @@ namespace scout2
 					for (int i = 1; i < 58; i++)
 					{
 						dividestr = sr.ReadLine().Split(new char[] { ',' });
-						// Convert.ToInt16 throws for values above 32767, but nudMin/nudMax store
-						// value*1000, so a limit over 32.767 can be saved to a file yet not loaded
-						// from it.
-						Comm.SETValue[i] = Convert.ToInt16(dividestr[1]);
+						Comm.SETValue[i] = Convert.ToInt32(dividestr[1]);
 					}
 					try
 					{
@@ -739,8 +773,8 @@ namespace scout2
 
 		private void timer_monitoring_Tick(object sender, System.EventArgs e)
 		{
-			// Polls a hand-off from the receive side: only one pending line is held, so a line
-			// that arrives before the next tick replaces the unread one.
+			// Polls a hand-off from the receive side, which holds the next line back until this
+			// one is consumed.
 			if (Comm.FlagMonitoringData == true)
 			{
 				if (Comm.MonitoringReadData != null)
@@ -755,8 +789,8 @@ namespace scout2
 						ListViewItem add = new ListViewItem((Comm.CntlstRow++).ToString());
 						add.SubItems.Add(System.DateTime.Now.ToString());
 						// The first field is the fastening time in thousandths, so 1534 shows as
-						// 1.534. Values beyond Int16 throw and are reported by the catch below.
-						data2 = (float)Convert.ToInt16(str_value[0]) / 1000.0;
+						// 1.534. A field that is not a number throws and is reported by the catch below.
+						data2 = (float)Convert.ToInt32(str_value[0]) / 1000.0;
 						add.SubItems.Add(string.Format("{0:0.000}", data2));
 						add.SubItems.Add(str_value[1]);
 						data1 = Convert.ToInt16(str_value[2]);
@@ -835,9 +869,7 @@ namespace scout2
 		{
 			try
 			{
-				// The file is written beside the executable, while main_Load opens "System.cfg"
-				// relative to the current directory. The two match only when the program starts in
-				// its own folder.
+				// The file is written beside the executable, where main_Load reads it.
 				StreamWriter sw = File.CreateText(Application.StartupPath + "\\System.cfg");
 				sw.WriteLine(Comm.COM_PortNo);
 				sw.WriteLine(Convert.ToString(Comm.LanguageSelect));

@@ -12,6 +12,8 @@ trap 'kill $socat_pid $stub 2>/dev/null' EXIT
 while [ ! -e $link-controller ]; do sleep 0.1; done
 python3 stubs/controller.py $link-controller <&0 &
 stub=$!
+# Mono's file dialogs open on the desktop folder and refuse to save or open while it is missing.
+[ -d "$HOME/Desktop" ] || export XDG_DESKTOP_DIR="$HOME"
 cfg=src/bin/Debug/net48/System.cfg
 [ -f $cfg ] || printf '%s\n1\n' $link-tool > $cfg
 MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/ptyioctl.so mono src/bin/Debug/net48/ScrewCountSetup.exe

@@ -21,6 +21,7 @@ namespace scout2
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
+			this.StartPosition = FormStartPosition.CenterParent;
 			this.cbPortName.SetBounds(12, 12, 236, 21);
 			this.cbPortName.Items.AddRange(SerialPort.GetPortNames());
 			this.cbPortName.Text = Comm.COM_PortNo;

@@ -122,12 +122,12 @@ namespace scout2
                 this.rbSelCycleSensorCheck1 = new RadioButton(), this.rbSelCycleSensorCheck2 = new RadioButton());
             this.rbSelCycleSensorCheck1.Text = "Disable";
             this.rbSelCycleSensorCheck2.Text = "Enable";
-            this.groupBox7 = Box(this.tabPage1, 330, 310, 188, 58, null);
-            Radios(this.groupBox7, 2, this.rbBuzzerType0_CheckedChanged, this.rbBuzzerType0 = new RadioButton(),
+            this.groupBox7 = Box(this.tabPage1, 330, 310, 188, 96, null);
+            Radios(this.groupBox7, 1, this.rbBuzzerType0_CheckedChanged, this.rbBuzzerType0 = new RadioButton(),
                 this.rbBuzzerType1 = new RadioButton(), this.rbBuzzerType2 = new RadioButton(), this.rbBuzzerType3 = new RadioButton());
             this.rbBuzzerType3.Text = "OK/NG";
-            this.groupBox2 = Box(this.tabPage1, 524, 310, 188, 58, null);
-            Radios(this.groupBox2, 2, this.rbCycleBuzzerType0_CheckedChanged, this.rbCycleBuzzerType0 = new RadioButton(),
+            this.groupBox2 = Box(this.tabPage1, 524, 310, 188, 96, null);
+            Radios(this.groupBox2, 1, this.rbCycleBuzzerType0_CheckedChanged, this.rbCycleBuzzerType0 = new RadioButton(),
                 this.rbCycleBuzzerType1 = new RadioButton(), this.rbCycleBuzzerType2 = new RadioButton(), this.rbCycleBuzzerType3 = new RadioButton());
             this.rbCycleBuzzerType3.Text = "OK/NG";
 

@@ -29,8 +29,9 @@ namespace scout2
 					string[] field = line.Split(new char[] { ',' });
 					if (field[0] == "P")
 					{
-						Comm.SETValue[Convert.ToInt32(field[1])] = Convert.ToInt32(field[2]);
-						answeredPara = Convert.ToInt32(field[1]);
+						int number = Convert.ToInt32(field[1]);
+						Comm.SETValue[number] = Convert.ToInt32(field[2]);
+						answeredPara = number;
 					}
 					else if (field[0] == "M")
 					{

@@ -60,15 +60,12 @@ sealed class Session : IDisposable
 		if (dialog == null)
 			return;
 		FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-		Said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text); File.AppendAllText("/tmp/dbg.txt", Said.Last() + " / " + string.Join("|", answers.Count > 0 ? answers.Peek() : new string[0]) + "\n");
+		Said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
 		// A dialog with no answer for it is closed with its last button, so a test fails instead of hanging.
 		string[] answer = answers.Count > 0 ? answers.Dequeue() : new string[] { null };
 		List<Control> controls = All(dialog).ToList();
-		Control typed = controls.FirstOrDefault(c => c is TextBox || (c as ComboBox)?.DropDownStyle == ComboBoxStyle.DropDown);
-		if (typed is ComboBox)
-			((ComboBox)typed).AutoCompleteMode = AutoCompleteMode.None;
 		if (answer.Length > 1)
-			typed.Text = answer[1];
+			controls.First(c => c is TextBox || (c as ComboBox)?.DropDownStyle == ComboBoxStyle.DropDown).Text = answer[1];
 		Button[] buttons = controls.OfType<Button>().ToArray();
 		(buttons.LastOrDefault(b => b.Text.Replace("&", "") == answer[0]) ?? buttons.Last()).PerformClick();
 	}

@@ -464,7 +464,7 @@ namespace scout2
             this.tsParameterRead.Text = "Ouvrir..";
             this.ts_MegPassword.Text = "Connection manager";
             this.languageToolStripMenuItem.Text = "Language";
-            this.tabPage1.Text = "Statut comptage";
+            this.tabPage1.Text = "Réglage paramètres";
             this.tabPage2.Text = "Résultats";
             this.groupBox1.Text = "Statut comptage";
             this.groupBox9.Text = "ToucheCycleRAZ";

@@ -692,16 +692,17 @@ namespace scout2
 				MessageBox.Show("Please Log-in password");
 				return;
 			}
+			StreamReader sr = null;
 			try
 			{
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					string[] dividestr;
-					StreamReader sr = File.OpenText(this.openFileDialog.FileName);
+					sr = File.OpenText(this.openFileDialog.FileName);
 					// The file must hold at least 57 lines of "index,value," in order. Only the
 					// second field is used, and the index field is ignored. A short file makes
-					// ReadLine return null, the Split call throws, and the outer catch reports
-					// "Read Fail!!".
+					// ReadLine return null, the Split call throws, and the outer catch closes the
+					// file and reports "Read Fail!!".
 					for (int i = 1; i < 58; i++)
 					{
 						dividestr = sr.ReadLine().Split(new char[] { ',' });
@@ -724,6 +725,7 @@ namespace scout2
 			}
 			catch (System.Exception e1)
 			{
+				if (sr != null) sr.Close();
 				MessageBox.Show(e1.Message + "Read Fail!!");
 			}
 		}

@@ -220,7 +220,7 @@ namespace scout2
 				udCycleStartSignalInterval.Value = Comm.SETValue[CYCLE_START_SIG_INTERVAL];
 
 				// The stored value is in hundredths, so 123 displays as "Ver :1.23".
-				tbVersion.Text = "Ver :" + Convert.ToDouble(Comm.SETValue[VERSION] / 100.0);
+				tbVersion.Text = "Ver :" + Comm.SETValue[VERSION] / 100.0;
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace scout2
 				}
 				catch (System.Exception e1)
 				{
-					MessageBox.Show(e1.Message.ToString() + ": Please check your computer..");
+					MessageBox.Show(e1.Message + ": Please check your computer..");
 					this.tssLabel1.Text = Comm.COM_PortNo + " : Close";
 				}
 			}
@@ -296,7 +296,7 @@ namespace scout2
 			}
 			catch (System.Exception e1)
 			{
-				MessageBox.Show(e1.Message.ToString() + ": Please check your computer..");
+				MessageBox.Show(e1.Message + ": Please check your computer..");
 				this.tssLabel1.Text = Comm.COM_PortNo + " : Close";
 				this.tssLabel2.Text = "Happy day!!!";
 			}
@@ -662,13 +662,11 @@ namespace scout2
 				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					StreamWriter sw = File.CreateText(this.saveFileDialog.FileName);
-					string sendstr;
 					// Writes indices 1..57, one "index,value," line each, which is the same layout
 					// tsParameterRead_Click parses.
 					for (int i = 1; i < 58; i++)
 					{
-						sendstr = Convert.ToString(i) + "," + Convert.ToString(Comm.SETValue[i]) + ",";
-						sw.WriteLine(sendstr);
+						sw.WriteLine(Convert.ToString(i) + "," + Convert.ToString(Comm.SETValue[i]) + ",");
 					}
 					sw.Close();
 					MessageBox.Show(" Saved complete !!");
@@ -785,15 +783,13 @@ namespace scout2
 					{
 						string[] str_value = Comm.MonitoringReadData.Split(new char[] { ',' });
 						int data1;
-						double data2;
 						// CntlstRow numbers the rows starting after the last one added.
 						// btnMotorClear_Click resets it to 1.
 						ListViewItem add = new ListViewItem((Comm.CntlstRow++).ToString());
 						add.SubItems.Add(System.DateTime.Now.ToString());
 						// The first field is the fastening time in thousandths, so 1534 shows as
 						// 1.534. A field that is not a number throws and is reported by the catch below.
-						data2 = (float)Convert.ToInt32(str_value[0]) / 1000.0;
-						add.SubItems.Add(string.Format("{0:0.000}", data2));
+						add.SubItems.Add(string.Format("{0:0.000}", Convert.ToInt32(str_value[0]) / 1000.0));
 						add.SubItems.Add(str_value[1]);
 						data1 = Convert.ToInt16(str_value[2]);
 						add.SubItems.Add(Convert.ToString(data1));

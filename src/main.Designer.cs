@@ -323,7 +323,7 @@ namespace scout2
 
         private void nmuAutoModeTimeLimit_ValueChanged(object sender, EventArgs e)
         {
-            Comm.SETValue[AUTO_MODE_TIME_SET] = (int)(nmuAutoModeTimeLimit.Value * FASTEN_MIN2);
+            Comm.SETValue[AUTO_MODE_TIME_SET] = (int)(nmuAutoModeTimeLimit.Value * 10);
         }
 
         private void rbCountBackKey1_CheckedChanged(object sender, EventArgs e)

@@ -126,10 +126,8 @@ namespace scout2
 					rbCountSensorType4.Checked = true;
 
 				nudFastenTimeLimit.Value = Comm.SETValue[FASTEN_LIMIT_TIME];
-				// FASTEN_MIN2 is used here as the divisor, and the write-back in
-				// nudFastenTimeError_ValueChanged multiplies by the same constant, so stored value
-				// and display round-trip only while both sides use it.
-				nudFastenTimeError.Value = (decimal)Comm.SETValue[FASTEN_TIME_ERROR] / FASTEN_MIN2;
+				// Stored in tenths; nudFastenTimeError_ValueChanged multiplies by 10 to store it again.
+				nudFastenTimeError.Value = (decimal)Comm.SETValue[FASTEN_TIME_ERROR] / 10;
 
 				if (Comm.SETValue[INPUT_SIGNAL_TYPE] == 0)
 					rbDriverInputSignalType1.Checked = true;
@@ -204,9 +202,9 @@ namespace scout2
 				else if (Comm.SETValue[SEL_CYCLE_START_ERROR] == 1)
 					rbSelCycleSensorCheck2.Checked = true;
 
-				// Scaled by FASTEN_MIN2 like the fasten time error; nmuAutoModeTimeLimit_ValueChanged
+				// Stored in tenths like the fasten time error; nmuAutoModeTimeLimit_ValueChanged
 				// writes it back.
-				nmuAutoModeTimeLimit.Value = (decimal)Comm.SETValue[AUTO_MODE_TIME_SET] / FASTEN_MIN2;
+				nmuAutoModeTimeLimit.Value = (decimal)Comm.SETValue[AUTO_MODE_TIME_SET] / 10;
 
 				tbMidCnt1.Value = Comm.SETValue[MID_CNT_SIGNAL1];
 				tbMidCnt2.Value = Comm.SETValue[MID_CNT_SIGNAL2];
@@ -736,7 +734,7 @@ namespace scout2
 
 		private void nudFastenTimeError_ValueChanged(object sender, System.EventArgs e)
 		{
-			Comm.SETValue[FASTEN_TIME_ERROR] = (int)(nudFastenTimeError.Value * FASTEN_MIN2);
+			Comm.SETValue[FASTEN_TIME_ERROR] = (int)(nudFastenTimeError.Value * 10);
 		}
 
 		private void rbCycleResetKey1_CheckedChanged(object sender, System.EventArgs e)

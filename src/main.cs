@@ -270,7 +270,9 @@ namespace scout2
 				Comm.COM_PortNo = sr.ReadLine();
 				Comm.LanguageSelect = Convert.ToInt16(sr.ReadLine());
 				sr.Close();
-				if (Comm.LanguageSelect == 1)			    english_select_rootin();		    else if (Comm.LanguageSelect == 2)
+				if (Comm.LanguageSelect == 1)
+					english_select_rootin();
+				else if (Comm.LanguageSelect == 2)
 					french_select_rootin();
 				else if (Comm.LanguageSelect == 3)
 					korean_select_rootin();
@@ -797,7 +799,16 @@ namespace scout2
 						data1 = Convert.ToInt16(str_value[4]);
 						// Status codes 1..4 map to OK, NG, C_OK and C_NG, and any other code shows
 						// "-".
-						if (data1 == 1)			add.SubItems.Add("OK");						else if (data1 == 2)			add.SubItems.Add("NG");						else if (data1 == 3)			add.SubItems.Add("C_OK");						else if (data1 == 4)			add.SubItems.Add("C_NG");						else			add.SubItems.Add("-");
+						if (data1 == 1)
+							add.SubItems.Add("OK");
+						else if (data1 == 2)
+							add.SubItems.Add("NG");
+						else if (data1 == 3)
+							add.SubItems.Add("C_OK");
+						else if (data1 == 4)
+							add.SubItems.Add("C_NG");
+						else
+							add.SubItems.Add("-");
 
 						lstStatusMonitor.Items.Add(add);
 						lstStatusMonitor.Items[lstStatusMonitor.Items.Count - 1].EnsureVisible();

@@ -316,18 +316,18 @@ namespace scout2
 		}
 		private void main_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			string temp1, temp2;
+			string message, caption;
 			if (Comm.LanguageSelect == 2)
 			{
-				temp1 = "Sortir du logiciel?";
-				temp2 = "Fermer";
+				message = "Sortir du logiciel?";
+				caption = "Fermer";
 			}
 			else
 			{
-				temp1 = "Exit program?";
-				temp2 = "Confirm";
+				message = "Exit program?";
+				caption = "Confirm";
 			}
-			DialogResult msgBox = MessageBox.Show(temp1, temp2, MessageBoxButtons.YesNo,
+			DialogResult msgBox = MessageBox.Show(message, caption, MessageBoxButtons.YesNo,
 			MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (msgBox == DialogResult.Yes)
 			{
@@ -558,18 +558,18 @@ namespace scout2
 					tsWriteAll.Text = "모두저장";
 				return;
 			}
-			string temp1, temp2;
+			string message, caption;
 			if (Comm.LanguageSelect == 2)
 			{
-				temp1 = "Ecraser données";
-				temp2 = "Enregistrer";
+				message = "Ecraser données";
+				caption = "Enregistrer";
 			}
 			else
 			{
-				temp1 = "Change OK?";
-				temp2 = "Confirm";
+				message = "Change OK?";
+				caption = "Confirm";
 			}
-			DialogResult msgBox = MessageBox.Show(temp1, temp2, MessageBoxButtons.YesNo,
+			DialogResult msgBox = MessageBox.Show(message, caption, MessageBoxButtons.YesNo,
 				MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (msgBox == DialogResult.Yes)
 			{
@@ -624,13 +624,13 @@ namespace scout2
 			// the port.
 			if (bgwSendData.IsBusy == true)
 				return;
-			string temp1;
+			string message;
 			if (Comm.LanguageSelect == 2)
-				temp1 = "Ré-initialiser tous les paramètres";
+				message = "Ré-initialiser tous les paramètres";
 			else
-				temp1 = "Initialize all parameter. Are you change OK?";
+				message = "Initialize all parameter. Are you change OK?";
 
-			DialogResult msgBox = MessageBox.Show(temp1, "YES", MessageBoxButtons.YesNo,
+			DialogResult msgBox = MessageBox.Show(message, "YES", MessageBoxButtons.YesNo,
 				MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 			if (msgBox == DialogResult.Yes)
 			{
@@ -782,7 +782,7 @@ namespace scout2
 					try
 					{
 						string[] str_value = Comm.MonitoringReadData.Split(new char[] { ',' });
-						int data1;
+						int value;
 						// CntlstRow numbers the rows starting after the last one added.
 						// btnMotorClear_Click resets it to 1.
 						ListViewItem add = new ListViewItem((Comm.CntlstRow++).ToString());
@@ -791,21 +791,21 @@ namespace scout2
 						// 1.534. A field that is not a number throws and is reported by the catch below.
 						add.SubItems.Add(string.Format("{0:0.000}", Convert.ToInt32(str_value[0]) / 1000.0));
 						add.SubItems.Add(str_value[1]);
-						data1 = Convert.ToInt16(str_value[2]);
-						add.SubItems.Add(Convert.ToString(data1));
-						data1 = Convert.ToInt16(str_value[3]);
-						add.SubItems.Add(Convert.ToString(data1));
+						value = Convert.ToInt16(str_value[2]);
+						add.SubItems.Add(Convert.ToString(value));
+						value = Convert.ToInt16(str_value[3]);
+						add.SubItems.Add(Convert.ToString(value));
 						
-						data1 = Convert.ToInt16(str_value[4]);
+						value = Convert.ToInt16(str_value[4]);
 						// Status codes 1..4 map to OK, NG, C_OK and C_NG, and any other code shows
 						// "-".
-						if (data1 == 1)
+						if (value == 1)
 							add.SubItems.Add("OK");
-						else if (data1 == 2)
+						else if (value == 2)
 							add.SubItems.Add("NG");
-						else if (data1 == 3)
+						else if (value == 3)
 							add.SubItems.Add("C_OK");
-						else if (data1 == 4)
+						else if (value == 4)
 							add.SubItems.Add("C_NG");
 						else
 							add.SubItems.Add("-");
